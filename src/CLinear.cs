@@ -51,6 +51,7 @@ namespace ModelAvg
         /// </summary>
         public CLinear(String sDataFile, String sSetFile)
         {
+            ModelName = "Linear";
             SettingFile = sSetFile;
 
             DataFile = sDataFile;
