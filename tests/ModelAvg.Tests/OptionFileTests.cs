@@ -1,0 +1,39 @@
+using System.IO;
+using Xunit;
+
+namespace ModelAvg.Tests
+{
+    public class OptionFileTests
+    {
+        private readonly TestFiles files = new TestFiles();
+
+        [Fact]
+        public void WriteMaxRoundTripKeepsEmptyResponseColumn()
+        {
+            modelVars mv = new modelVars();
+            Assert.Equal("", mv.readMAX(TestFiles.ShippedOptions));
+            Assert.False(mv.writeMAX(""));      // the shipped file is not overwritten
+            mv.addVar("DEGP", "int", "3");
+            string copy = Path.Combine(files.Dir, "copy.xml");
+            Assert.True(mv.writeMAX(copy));
+
+            modelVars back = new modelVars();
+            Assert.Equal("", back.readMAX(copy));
+            Assert.Equal("", back.maCols["RESP"].Value);
+            Assert.Equal("N", back.maCols["NSUB"].Value);
+            Assert.Equal("3", back.getVarValue("DEGP"));
+            Assert.True(back.IsModelIncluded("Exponential"));
+            Assert.Equal(0.2, back.GetModelPriorWeight("Hill"));
+        }
+
+        [Fact]
+        public void ReadDaxDataGivesHeaderAndRows()
+        {
+            modelVars mv = new modelVars();
+            Assert.True(mv.readDaxData(files.Summary()));
+            Assert.Equal(new[] { "Dose", "N", "Mean", "SD" }, mv.headerLst);
+            Assert.Equal(3, mv.dataMap.Count);
+            Assert.Equal(new[] { "50", "9", "7.9", "1.2" }, mv.dataMap[1]);
+        }
+    }
+}
