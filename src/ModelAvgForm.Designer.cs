@@ -9,6 +9,7 @@ namespace ModelAvg
         private System.Windows.Forms.Button openDataBtn;
         private System.Windows.Forms.Button addModelsBtn;
         private System.Windows.Forms.Button runBtn;
+        private System.Windows.Forms.Button optionsBtn;
         private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.ListView sessionLst;
         private System.Windows.Forms.Label dFilesLbl;
@@ -38,6 +39,7 @@ namespace ModelAvg
             this.openDataBtn = new System.Windows.Forms.Button();
             this.addModelsBtn = new System.Windows.Forms.Button();
             this.runBtn = new System.Windows.Forms.Button();
+            this.optionsBtn = new System.Windows.Forms.Button();
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.sessionLst = new System.Windows.Forms.ListView();
             this.dFilesLbl = new System.Windows.Forms.Label();
@@ -72,6 +74,15 @@ namespace ModelAvg
             this.runBtn.TabIndex = 2;
             this.runBtn.Text = "Run";
             this.runBtn.Click += new System.EventHandler(this.runBtn_Click);
+            // 
+            // optionsBtn
+            // 
+            this.optionsBtn.Location = new System.Drawing.Point(330, 12);
+            this.optionsBtn.Name = "optionsBtn";
+            this.optionsBtn.Size = new System.Drawing.Size(100, 25);
+            this.optionsBtn.TabIndex = 7;
+            this.optionsBtn.Text = "Options...";
+            this.optionsBtn.Click += new System.EventHandler(this.optionsBtn_Click);
             // 
             // dataGridView1
             // 
@@ -121,6 +132,7 @@ namespace ModelAvg
             this.Controls.Add(this.openDataBtn);
             this.Controls.Add(this.addModelsBtn);
             this.Controls.Add(this.runBtn);
+            this.Controls.Add(this.optionsBtn);
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.sessionLst);
             this.Controls.Add(this.dFilesLbl);

@@ -118,6 +118,30 @@ namespace ModelAvg
             if (dlg.ShowDialog(this) == DialogResult.OK) addModels(dlg.FileName);
         }
 
+        /// <summary>
+        /// Opens the option dialog of the selected session item; a new option file it saves
+        /// becomes the item's.
+        /// </summary>
+        private void optionsBtn_Click(object sender, EventArgs e)
+        {
+            if (sessionLst.SelectedIndices.Count == 0) return;
+            CsessionItem item = sessionItems[sessionLst.SelectedIndices[0]];
+            CRunParams rp = new CRunParams();
+            rp.ModelGroup = item.Group;
+            rp.ModelName = item.Model;
+            rp.DaxFile = item.Dataset;
+            rp.MAFile = item.Optionfile;
+            continuousOptionFrm dlg = new continuousOptionFrm(rp, createModel(item));
+            dlg.mParentForm = this;
+            dlg.SessionItems = sessionItems;
+            dlg.SettingFile = item.Optionfile;
+            if (dlg.ShowDialog(this) == DialogResult.OK && dlg.SettingFile != item.Optionfile)
+            {
+                item.Optionfile = dlg.SettingFile;
+                showSession();
+            }
+        }
+
         private void runBtn_Click(object sender, EventArgs e)
         {
             runSession();

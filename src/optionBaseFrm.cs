@@ -66,6 +66,7 @@ namespace ModelAvg
                         // Identifies the current run so the change helper can tell it apart from
                         // the other session items.
                         CsessionItem myItem = new CsessionItem(runParms.ModelGroup, runParms.ModelName, runParms.DaxFile);
+                        myItem.Optionfile = runParms.MAFile;
                         CchgColAssignment myChgColAss = new CchgColAssignment(myColAss, SessionItems, myItem);
                         LastAct = eLastAct.savedChgCol;
                         List<string> lret = myChgColAss.implementChanges2OptionFiles();

@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using Xunit;
 
+// Windows Forms under Mono is not safe across threads: run the tests one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ModelAvg.Tests
 {
     /// <summary>
