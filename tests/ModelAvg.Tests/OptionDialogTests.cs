@@ -17,9 +17,12 @@ namespace ModelAvg.Tests
             rp.MAFile = optionFile;
             CsessionItem item = new CsessionItem("Continuous", model, dax);
             item.Optionfile = optionFile;
-            continuousOptionFrm dlg = new continuousOptionFrm(rp, new ModelAvgForm().createModel(item));
-            dlg.SettingFile = optionFile;
-            return dlg;
+            using (ModelAvgForm main = new ModelAvgForm())
+            {
+                continuousOptionFrm dlg = new continuousOptionFrm(rp, main.createModel(item));
+                dlg.SettingFile = optionFile;
+                return dlg;
+            }
         }
 
         [Fact]
