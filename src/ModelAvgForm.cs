@@ -88,7 +88,7 @@ namespace ModelAvg
             }
         }
 
-        public void showSession()
+        private void showSession()
         {
             sessionLst.Items.Clear();
             foreach (CsessionItem item in sessionItems)
