@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Xml;
 
 namespace ModelAvg
 {
@@ -195,24 +196,48 @@ namespace ModelAvg
             set { sCaption = value; }
         }
 
+        /// <summary>
+        /// Reads a .dax data file: its columns go to pushHeader and its rows to pushData.
+        /// </summary>
         public void readXmlData( String xmlFile)
         {
+            List<String> lHeader = new List<string>();
+            List<List<String>> lRows = new List<List<string>>();
             try
             {
-
+                CMiscellaneous.readDaxFile( xmlFile, lRows, lHeader);
+                pushHeader( lHeader);
+                pushData( lRows);
             }
             finally
             { 
             }
         }
+        /// <summary>
+        /// Writes headerList and the rows of dataMap in the .dax layout, one Datarows element a row.
+        /// </summary>
         public void writeXmlData( String xmlFile)
         {
+            XmlTextWriter writer = null;
             try
             {
-
+                writer = new XmlTextWriter( xmlFile, null);
+                writer.Formatting = Formatting.Indented;
+                writer.WriteStartElement("Dataset");
+                foreach (List<String> lRow in dataMap.Values)
+                {
+                    writer.WriteStartElement("Datarows");
+                    for (int i = 0; i < headerList.Count; i++)
+                        writer.WriteElementString(headerList[i], lRow[i]);
+                    writer.WriteEndElement();
+                }
+                writer.WriteEndElement();
             }
             finally
-            { }
+            {
+                if (writer != null)
+                    writer.Close();
+            }
         }
         #endregion
     }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
@@ -34,6 +35,24 @@ namespace ModelAvg.Tests
             Assert.Equal(new[] { "Dose", "N", "Mean", "SD" }, mv.headerLst);
             Assert.Equal(3, mv.dataMap.Count);
             Assert.Equal(new[] { "50", "9", "7.9", "1.2" }, mv.dataMap[1]);
+        }
+
+        [Fact]
+        public void RunParamsDataRoundTrip()
+        {
+            CRunParams rp = new CRunParams();
+            rp.pushHeader(new List<string> { "Dose", "Response" });
+            rp.pushData(new List<List<string>> { new List<string> { "0", "1.5" }, new List<string> { "10", "" } });
+            string file = Path.Combine(files.Dir, "written.dax");
+            rp.writeXmlData(file);
+
+            CRunParams back = new CRunParams();
+            back.readXmlData(file);
+            Assert.Equal(2, back.DMCount());
+            Assert.Equal(rp.Datamap["1"], back.Datamap["1"]);
+            modelVars mv = new modelVars();
+            mv.readDaxData(file);
+            Assert.Equal(new[] { "Dose", "Response" }, mv.headerLst);
         }
     }
 }
