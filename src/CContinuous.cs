@@ -49,8 +49,8 @@ namespace ModelAvg
             bool done = true;
             int nMod = 0;
             int nSetValues = 0;
-            // The Load call runs only when xDocDataFile is null, so it throws here and this line
-            // only works while the document is already set.
+            // xDocDataFile is created with the model, so this Load does not run; the model file
+            // takes its data from validDMap.
             if (xDocDataFile == null) xDocDataFile.Load(DataFile);
             XmlDocument mdlOptionDoc = loadXmlOptionDoc();
 
@@ -367,8 +367,7 @@ namespace ModelAvg
         {
             StringBuilder sXmlErrors = null;
             int cnt = 0;
-            // With no data map the result is null, and a caller that reads Length will throw.
-            if (dataMap == null || dataMap.Count == 0) return sXmlErrors;
+            if (dataMap == null || dataMap.Count == 0) return new StringBuilder("No data in the data set.");
             string[] colAssignments = getColumnAssignments();
             for (int i = 0; i < colAssignments.Length; i++)
             {
@@ -409,7 +408,7 @@ namespace ModelAvg
             // populate a 2d array from input data (columns need not be sequential)
             // use double XmlCollections because we already did the validation
             // create a 2d double with the right column order
-            if (xDocDataFile == null) xDocDataFile.Load(DataFile);
+            if (xDocDataFile.DocumentElement == null) xDocDataFile.Load(DataFile);
             XmlNodeList outerNodes, innerNodes;
             XmlNode datarow;
             XmlElement root = xDocDataFile.DocumentElement;

@@ -77,12 +77,13 @@ namespace ModelAvg
                 mdlOptionDoc.PreserveWhitespace = true;
                 // The writer reopens the same path, so the loaded document replaces the file
                 // contents in full.
-                XmlTextWriter writer = new XmlTextWriter(sI.Optionfile, null);
-                writer.Formatting = Formatting.Indented;
-                writer.Indentation = 1;
-                writer.IndentChar = '\x0009';
-                mdlOptionDoc.Save(writer);
-                writer.Close();
+                using (XmlTextWriter writer = new XmlTextWriter(sI.Optionfile, null))
+                {
+                    writer.Formatting = Formatting.Indented;
+                    writer.Indentation = 1;
+                    writer.IndentChar = '\x0009';
+                    mdlOptionDoc.Save(writer);
+                }
             }
             catch (XPathException ex) 
             {

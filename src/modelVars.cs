@@ -212,12 +212,11 @@ namespace ModelAvg
                                     if ( reader.HasAttributes)
                                     {
                                         // When any attribute is present, all three must be present
-                                        // and parseable. A missing or bad one throws
-                                        // FormatException or ArgumentNullException, which the
-                                        // XmlException catch does not handle.
+                                        // and parseable; a missing or bad one is reported like an
+                                        // XmlException.
                                         includeValue = bool.Parse( reader.GetAttribute("Include"));
                                         restrict = bool.Parse( reader.GetAttribute("Restriction"));
-                                        thisModelWeight = double.Parse(reader.GetAttribute("PriorWeight"));
+                                        thisModelWeight = double.Parse(reader.GetAttribute("PriorWeight"), System.Globalization.CultureInfo.InvariantCulture);
                                     }
                                     reader.Read();
                                     sbValue.Append(reader.Value);
@@ -230,7 +229,7 @@ namespace ModelAvg
                     }
                 }
             }
-            catch (System.Xml.XmlException ex)
+            catch (Exception ex) when (ex is System.Xml.XmlException || ex is FormatException || ex is ArgumentNullException)
             {
                 return ex.Message;
             }
@@ -316,7 +315,7 @@ namespace ModelAvg
                         xmlWriter.WriteStartElement("Model");
                         xmlWriter.WriteAttributeString("Include", maRun[sKey].Included.ToString());
                         xmlWriter.WriteAttributeString("Restriction", maRun[sKey].Restricted.ToString());
-                        xmlWriter.WriteAttributeString("PriorWeight", maRun[sKey].PriorWeight.ToString());
+                        xmlWriter.WriteAttributeString("PriorWeight", maRun[sKey].PriorWeight.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         // The model name is the element text, and the flags are attributes.
                         // readMAX expects exactly this layout.
                         xmlWriter.WriteValue(sKey as String);

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -95,6 +96,25 @@ namespace ModelAvg.Tests
             double[,] values = new double[2, 4];
             model.popArrayFromData(values);
             Assert.Equal(new double[,] { { 0, 10, 5.2, 1.1 }, { 50, 9, -9999, 1.2 } }, values);
+
+            // a model built from a data map loads its data file here
+            CHill fromMap = new CHill(new Dictionary<string, List<string>>()) { DataFile = dax, SettingFile = TestFiles.ShippedOptions };
+            double[,] mapValues = new double[2, 4];
+            fromMap.popArrayFromData(mapValues);
+            Assert.Equal(values, mapValues);
+        }
+
+        [Fact]
+        public void EmptyDataSetIsReportedAsAnIssue()
+        {
+            CLinear model = new CLinear(files.Write("empty.dax", "<Dataset></Dataset>"), TestFiles.ShippedOptions);
+            model.popArrayFromData();
+            model.OutFile = Path.Combine(files.Dir, "Linear.out");
+            using (MessageBoxes boxes = new MessageBoxes())
+            {
+                Assert.False(model.DoDFile());
+                Assert.Equal(new[] { "Issue(s) Encountered" }, boxes.Captions);
+            }
         }
     }
 }

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Threading;
 using Xunit;
 
 namespace ModelAvg.Tests
@@ -25,6 +27,31 @@ namespace ModelAvg.Tests
             Assert.Equal("3", back.getVarValue("DEGP"));
             Assert.True(back.IsModelIncluded("Exponential"));
             Assert.Equal(0.2, back.GetModelPriorWeight("Hill"));
+        }
+
+        [Fact]
+        public void ReadMaxReportsMissingModelAttributesAndWeightsKeepTheirPointInAnyCulture()
+        {
+            Assert.NotEqual("", new modelVars().readMAX(files.Write("noattr.xml",
+                "<ModelAvg><Models><Model Include=\"True\">Linear</Model></Models></ModelAvg>")));
+
+            modelVars mv = new modelVars();
+            string copy = Path.Combine(files.Dir, "copy.xml");
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                Assert.Equal("", mv.readMAX(files.Options("opt.xml", "", TestFiles.SummaryCols)));
+                Assert.Equal(0.5, mv.GetModelPriorWeight("Linear"));
+                mv.writeMAX(copy);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            modelVars back = new modelVars();
+            back.readMAX(copy);
+            Assert.Equal(0.5, back.GetModelPriorWeight("Linear"));
         }
 
         [Fact]
